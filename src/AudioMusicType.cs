@@ -1,0 +1,7 @@
+/// <summary>
+/// Music identifiers. There is currently a single track.
+/// </summary>
+public enum AudioMusicType
+{
+    Intro
+}
