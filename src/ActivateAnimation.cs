@@ -28,7 +28,7 @@ public class ActivateAnimation : MonoBehaviour {
 				activate = !activate;
 				spriteAnimation.enabled = true;
 				if (disableGameobjectFinish) {
-					this.gameObject.SetActive (disableGameobjectFinish);
+					this.gameObject.SetActive (!disableGameobjectFinish);
 				}
 				
 				gameplayManager.MissionAccomplished ();

@@ -63,7 +63,7 @@ public class ActivateAnimation2 : MonoBehaviour {
 		} else {
 			if (disableGameobjectFinish) {
 				if (maxMissionForDisable == gameplayManager.MissionsCompleted) {
-					this.gameObject.SetActive (disableGameobjectFinish);
+					this.gameObject.SetActive (!disableGameobjectFinish);
 				}
 				if (activateCompleteMissionToFinish) {
 					gameplayManager.MissionAccomplished ();

@@ -20,7 +20,6 @@ public class RandomLoadingMessage : MonoBehaviour {
         // Random.Range with ints excludes the upper bound, so this yields 0 to 6, the first seven
         // DialogType entries.
         textSelected = Random.Range(0, 7);
-        // Tips are always read from the English table, whatever language is selected.
-        label.text = LanguageDictionary.GlobalDialogs[DialogLanguage.English][(DialogType)textSelected];
+        label.text = LanguageDictionary.GlobalDialogs[LanguageDictionary.language][(DialogType)textSelected];
     }
 }
