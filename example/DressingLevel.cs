@@ -27,27 +27,38 @@ public class DressingLevel {
 
 		new GameObject ("UIRoot").AddComponent<UIDragDropRoot> ();
 
-		for (int i = 0; i < clothes.Length; i++) {
-			baskets[i] = new GameObject ("Basket" + clothes[i]);
-			baskets[i].AddComponent<UIDragDropContainer> ();
-			ObjectTypeContainer container = baskets[i].AddComponent<ObjectTypeContainer> ();
-			container.objectType = clothes[i];
-			container.isDroped = true;
-		}
+		for (int i = 0; i < clothes.Length; i++) baskets[i] = Basket (clothes[i]).gameObject;
+		for (int i = 0; i < clothes.Length; i++) items[i] = Item (clothes[i]);
+	}
 
-		for (int i = 0; i < clothes.Length; i++) {
-			GameObject group = new GameObject ("Group" + clothes[i]);
-			GameObject slot = new GameObject ("Slot" + clothes[i]);
-			slot.transform.parent = group.transform;
-			slot.AddComponent<ObjectTypeContainer> ().objectType = clothes[i];
+	/// <summary>
+	/// A drop container for one type of item.
+	/// </summary>
+	public static ObjectTypeContainer Basket (ObjectsList type) {
+		GameObject basket = new GameObject ("Basket" + type);
+		basket.AddComponent<UIDragDropContainer> ();
+		ObjectTypeContainer container = basket.AddComponent<ObjectTypeContainer> ();
+		container.objectType = type;
+		container.isDroped = true;
+		return container;
+	}
 
-			GameObject item = new GameObject (clothes[i].ToString ());
-			item.transform.parent = slot.transform;
-			item.AddComponent<ObjectType> ().objectType = clothes[i];
-			items[i] = item.AddComponent<UIDragDropItem> ();
-			item.AddComponent<SpringPosition> ().enabled = false;
-			item.AddComponent<UISprite> ();
-			item.AddComponent<BoxCollider> ();
-		}
+	/// <summary>
+	/// A draggable item in a home slot of its own type, inside a group of its own.
+	/// </summary>
+	public static UIDragDropItem Item (ObjectsList type) {
+		GameObject group = new GameObject ("Group" + type);
+		GameObject slot = new GameObject ("Slot" + type);
+		slot.transform.parent = group.transform;
+		slot.AddComponent<ObjectTypeContainer> ().objectType = type;
+
+		GameObject item = new GameObject (type.ToString ());
+		item.transform.parent = slot.transform;
+		item.AddComponent<ObjectType> ().objectType = type;
+		UIDragDropItem dragDrop = item.AddComponent<UIDragDropItem> ();
+		item.AddComponent<SpringPosition> ().enabled = false;
+		item.AddComponent<UISprite> ();
+		item.AddComponent<BoxCollider> ();
+		return dragDrop;
 	}
 }

@@ -119,7 +119,7 @@ namespace UnityEngine
 			if ((object)o == null || o.destroyed) return;
 			o.destroyed = true;
 			GameObject go = o as GameObject;
-			if (go != null) {
+			if ((object)go != null) {
 				foreach (Transform child in go.transform) DestroyNow (child.gameObject);
 				go.transform.SetParent (null);
 				foreach (Component c in go.parts) {
