@@ -64,7 +64,8 @@ public class DragDropTests : SceneTest {
 		Narrator ();
 		UIDragDropItem car = DressingLevel.Item (ObjectsList.Car);
 		car.gameObject.AddComponent<UIButton> ();
-		// In the puzzles the item's home comes from the scene and its ObjectType is switched off.
+		// An enabled ObjectType sends an item of another type home on its own, so an item that stays
+		// is one whose ObjectType the scene switches off, with its home set in the scene.
 		ObjectType carType = car.GetComponent<ObjectType> ();
 		carType.firstParent = car.transform.parent;
 		carType.enabled = false;
