@@ -43,6 +43,7 @@ public class ParentalSystem : MonoBehaviour {
 	/// the lock therefore never keeps an earlier answer.
 	/// </summary>
 	void OnEnable () {
+		activePasswordDetection = true;
 		numberOne = RandomNumberGenerator ();
 		numberTwo = RandomNumberGenerator ();
 		numberThree = RandomNumberGenerator ();
@@ -80,7 +81,7 @@ public class ParentalSystem : MonoBehaviour {
 					item.SetActive (false);
 				}
 				// Detection stops after unlocking, so the enable and disable lists are applied
-				// only once.
+				// only once each time the lock is shown.
 				activePasswordDetection = false;
 
 			} else {

@@ -25,7 +25,7 @@ public class ParentalTests : SceneTest {
 	}
 
 	[Fact]
-	public void TheCodeShownAsWordsUnlocksOnce () {
+	public void TheCodeShownAsWordsUnlocksOnceEachTimeTheLockIsShown () {
 		LanguageDictionary.language = DialogLanguage.English;
 		ShowLock ();
 		Assert.Equal (Word (parental.passwordOne) + ", " + Word (parental.passwordTwo) + ", " + Word (parental.passwordThree), parental.showPassword.text);
@@ -47,6 +47,14 @@ public class ParentalTests : SceneTest {
 		settings.SetActive (false);
 		Tick ();
 		Assert.False (settings.activeSelf);
+
+		parental.gameObject.SetActive (false);
+		parental.gameObject.SetActive (true);
+		parental.numberOne = parental.passwordOne;
+		parental.numberTwo = parental.passwordTwo;
+		parental.numberThree = parental.passwordThree;
+		Tick ();
+		Assert.True (settings.activeSelf);
 	}
 
 	[Fact]
