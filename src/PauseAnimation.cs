@@ -27,5 +27,6 @@ public class PauseAnimation : MonoBehaviour {
 
 	public void ActivateSprite () {
 		spriteAnimation.enabled = true;
+		activate = true;
 	}
 }

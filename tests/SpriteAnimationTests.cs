@@ -36,8 +36,11 @@ public class SpriteAnimationTests : SceneTest {
 		Assert.Equal ("Wave2", pause.sprite.spriteName);
 
 		pause.ActivateSprite ();
-		Tick (3);
+		Tick ();
 		Assert.True (wave.enabled);
+		Assert.Equal ("Wave3", pause.sprite.spriteName);
+		Tick (2);
+		Assert.False (wave.enabled);
 		Assert.Equal ("Wave2", pause.sprite.spriteName);
 
 		UI2DSprite drop = Make ("Drop").AddComponent<UI2DSprite> ();
