@@ -60,13 +60,13 @@ public class ActivateAnimation2 : MonoBehaviour {
 					}
 				}
 			}
-		} else {
+		} else if (!activate2) {
 			if (disableGameobjectFinish) {
 				if (maxMissionForDisable == gameplayManager.MissionsCompleted) {
 					this.gameObject.SetActive (!disableGameobjectFinish);
-				}
-				if (activateCompleteMissionToFinish) {
-					gameplayManager.MissionAccomplished ();
+					if (activateCompleteMissionToFinish) {
+						gameplayManager.MissionAccomplished ();
+					}
 				}
 			}
 		}

@@ -120,13 +120,19 @@ public class SceneryTests : SceneTest {
 		UISprite rinse = Make ("Rinse").AddComponent<UISprite> ();
 		ActivateAnimation2 timed = rinse.gameObject.AddComponent<ActivateAnimation2> ();
 		timed.spriteAnimation = rinse.gameObject.AddComponent<UISpriteAnimation> ();
+		timed.secondsToStart = 0.2f;
+		timed.secondsToFinish = 0.6f;
 		timed.disableGameobjectFinish = true;
-		timed.maxMissionForDisable = 2;
-		Tick (30);
+		timed.maxMissionForDisable = 1;
+		Tick (8);
+		Assert.True (rinse.gameObject.activeSelf);
+		Assert.Equal (0, manager.MissionsCompleted);
+
+		Tick (8);
 		Assert.False (rinse.gameObject.activeSelf);
-		int missions = manager.MissionsCompleted;
+		Assert.Equal (2, manager.MissionsCompleted);
 		Tick (10);
-		Assert.Equal (missions, manager.MissionsCompleted);
+		Assert.Equal (2, manager.MissionsCompleted);
 	}
 
 	static TweenScale Tween (GameObject[] objects, int index) {
