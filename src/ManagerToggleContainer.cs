@@ -27,10 +27,10 @@ public class ManagerToggleContainer : MonoBehaviour {
             // the following frames.
             currentTurn++;
 
-            // The container enabled is indexed by the new mission count; counts at or past the
-            // array length enable nothing.
-            if (gameplayManager.MissionsCompleted < dropedContainers.Length)
-            dropedContainers[gameplayManager.MissionsCompleted].gameObject.SetActive(true);
+            // The container enabled is indexed by the new turn; turns at or past the array
+            // length enable nothing.
+            if (currentTurn < dropedContainers.Length)
+            dropedContainers[currentTurn].gameObject.SetActive(true);
         }
 	}
 }
