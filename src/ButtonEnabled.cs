@@ -56,7 +56,7 @@ public class ButtonEnabled : MonoBehaviour {
 		foreach (UISlider buttons in buttonsSlider) {
 			values ++;
 
-			if (buttons != null && buttons != null) {
+			if (buttons != null) {
 				// Keys that are missing or hold other text leave the slider as it is.
 				if (PlayerPrefs.GetString (values.ToString ()) == "true") {
 					buttons.value = 0;

@@ -63,8 +63,7 @@ public class ParentalSystem : MonoBehaviour {
 
 	int RandomNumberGenerator () {
 		// The upper bound of the int overload is exclusive, so each digit is 0 through 9.
-		int tmp = Random.Range (0, 10);
-		return tmp;
+		return Random.Range (0, 10);
 	}
 
 	/// <summary>
@@ -139,9 +138,7 @@ public class ParentalSystem : MonoBehaviour {
 	}
 
 	int ModNumber (int num) {
-		int tmp;
-		tmp = num % 10;
-		return tmp;
+		return num % 10;
 	}
 
 	string CheckNumbers (int number) {

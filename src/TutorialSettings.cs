@@ -12,7 +12,7 @@ public class TutorialSettings : MonoBehaviour {
 
 	void Start () {
 		// The tutorial screen must be the first child.
-		tutorialScreen = transform.GetChild (0).transform;
+		tutorialScreen = transform.GetChild (0);
 	}
 
 	void Update () {
