@@ -3,7 +3,7 @@ using UnityEngine;
 public class ButtonEnabled : MonoBehaviour {
 	public UISlider[] buttonsSlider;
 	public static bool sliderSaved = false;
-	int values;
+	int sliderIndex;
 
 	void Awake () {
 		// A missing or unrecognised saved language falls back to English.
@@ -29,17 +29,17 @@ public class ButtonEnabled : MonoBehaviour {
 	public void CheckSliderToSave () {
 		// Starts at -1 so that the first slider gets key "0". Each slider is keyed by its position
 		// in the array.
-		values = -1;
+		sliderIndex = -1;
 		PlayerPrefs.SetString ("-1", "DataSaved");
-		foreach (UISlider buttons in buttonsSlider) {
-			values ++;
-			if (buttons != null) {
+		foreach (UISlider slider in buttonsSlider) {
+			sliderIndex ++;
+			if (slider != null) {
 				// Only the end positions are saved: 0 means "true" and 1 means "false". A slider
 				// in between keeps whatever was saved before.
-				if (buttons.value == 0) {
-					PlayerPrefs.SetString (values.ToString (), "true");
-				} else if (buttons.value == 1) {
-					PlayerPrefs.SetString (values.ToString (), "false");
+				if (slider.value == 0) {
+					PlayerPrefs.SetString (sliderIndex.ToString (), "true");
+				} else if (slider.value == 1) {
+					PlayerPrefs.SetString (sliderIndex.ToString (), "false");
 				}
 			} else {
 				
@@ -51,17 +51,17 @@ public class ButtonEnabled : MonoBehaviour {
 	}
 
 	void LoadSlider () {
-		values = -1;
+		sliderIndex = -1;
 
-		foreach (UISlider buttons in buttonsSlider) {
-			values ++;
+		foreach (UISlider slider in buttonsSlider) {
+			sliderIndex ++;
 
-			if (buttons != null) {
+			if (slider != null) {
 				// Keys that are missing or hold other text leave the slider as it is.
-				if (PlayerPrefs.GetString (values.ToString ()) == "true") {
-					buttons.value = 0;
-				} else if (PlayerPrefs.GetString (values.ToString ()) == "false") {
-					buttons.value = 1;
+				if (PlayerPrefs.GetString (sliderIndex.ToString ()) == "true") {
+					slider.value = 0;
+				} else if (PlayerPrefs.GetString (sliderIndex.ToString ()) == "false") {
+					slider.value = 1;
 				}
 			}
 		}

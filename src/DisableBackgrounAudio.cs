@@ -10,9 +10,9 @@ public class DisableBackgrounAudio : MonoBehaviour {
 	AudioSource audioSourceMusic;
 
 
-	public static bool disableBg = true;
-	public static bool disableFX = true;
-	public static bool disableNa = true;
+	public static bool enabledMusic = true;
+	public static bool enabledFX = true;
+	public static bool enabledVoice = true;
 	void Awake(){
 
 		// Needs a scene object named "AudioMusic" with an AudioSource, or Awake throws.
@@ -60,24 +60,24 @@ public class DisableBackgrounAudio : MonoBehaviour {
 
 		if(disableVFXAudio){
 			if(slider.value == 0){
-				disableFX = true;
+				enabledFX = true;
 
 			}else if(slider.value == 1){
-				disableFX = false;
+				enabledFX = false;
 			}
-			LoadingLanguageAudios.enabledFX = disableFX;
+			LoadingLanguageAudios.enabledFX = enabledFX;
 		}
 	}
 
 	void CheckDisableVoiceAudio(){
 		if(disableNarrator){
 			if(slider.value == 0){
-				disableNa = true;
+				enabledVoice = true;
 				
 			}else if(slider.value == 1){
-				disableNa = false;
+				enabledVoice = false;
 			}
-			LoadingLanguageAudios.enabledVoice = disableNa;
+			LoadingLanguageAudios.enabledVoice = enabledVoice;
 		}
 
 	}
@@ -85,7 +85,7 @@ public class DisableBackgrounAudio : MonoBehaviour {
 	void LoadAudioState(){
 
 		LoadingPlayerPrefsAudioFX();
-		LoadingPlayerPRefsAudioMusic();
+		LoadingPlayerPrefsAudioMusic();
 		LoadingPlayerPrefsAudioVoice();
 	}
 
@@ -93,27 +93,27 @@ public class DisableBackgrounAudio : MonoBehaviour {
 		
 		// Keys "0", "1" and "2" hold "true" or "false". Any other stored text leaves the current
 		// state unchanged.
-		string a = PlayerPrefs.GetString("0");
+		string savedState = PlayerPrefs.GetString("0");
 
-		if(a == "true"){
+		if(savedState == "true"){
 			LoadingLanguageAudios.enabledFX = true;
 			
-		}else if(a == "false"){
+		}else if(savedState == "false"){
 			LoadingLanguageAudios.enabledFX = false;
 		}
 	}
 
-	void LoadingPlayerPRefsAudioMusic(){
+	void LoadingPlayerPrefsAudioMusic(){
 		
-		string a = PlayerPrefs.GetString("1");
+		string savedState = PlayerPrefs.GetString("1");
 
-		if(a == "true"){
+		if(savedState == "true"){
 			if(!audioSourceMusic.isPlaying){
 
 				audioSourceMusic.Play();
 			}
 
-		}else if(a == "false"){
+		}else if(savedState == "false"){
 
 			audioSourceMusic.Pause();
 		}
@@ -121,12 +121,12 @@ public class DisableBackgrounAudio : MonoBehaviour {
 	}
 
 	void LoadingPlayerPrefsAudioVoice(){
-		string a = PlayerPrefs.GetString("2");
+		string savedState = PlayerPrefs.GetString("2");
 		
-		if(a == "true"){
+		if(savedState == "true"){
 			LoadingLanguageAudios.enabledVoice = true;
 			
-		}else if(a == "false"){
+		}else if(savedState == "false"){
 			LoadingLanguageAudios.enabledVoice = false;
 		}
 	}
