@@ -53,7 +53,7 @@ public class ObjectTypeContainer : MonoBehaviour {
                         obj.GetComponent<UISprite>().enabled = false;
 
                         //Play randomly one sound for succcess
-                        RandomSussesAudio();
+                        RandomSuccessAudio();
                     }
 				}
                 //If you don't want disable the object just disable Colliders and UIDragDrop
@@ -75,7 +75,7 @@ public class ObjectTypeContainer : MonoBehaviour {
 		}
 	}
 
-    void RandomSussesAudio()
+    void RandomSuccessAudio()
     {
         // The integer range gives 0 or 1, each selecting one of the two success voices.
         int randomSuccess = Random.Range(0, 2);

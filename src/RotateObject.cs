@@ -12,12 +12,12 @@ public class RotateObject : MonoBehaviour {
 
     GameplayManager gameplayManager;
     Quaternion initialRotation;
-    Quaternion likedRotation;
+    Quaternion targetRotation;
 
 	// Use this for initialization
 	void Start () {
         initialRotation = transform.rotation;
-        likedRotation = Quaternion.Euler(0, 0, rotationValue);
+        targetRotation = Quaternion.Euler(0, 0, rotationValue);
 
         gameplayManager = FindObjectOfType(typeof(GameplayManager)) as GameplayManager;
     }
@@ -26,7 +26,7 @@ public class RotateObject : MonoBehaviour {
 	void Update () {
         if ((useToggle) && (toggleIndex == gameplayManager.MissionsCompleted))
         {
-            RotateCurrentObject(transform.rotation, likedRotation);
+            RotateCurrentObject(transform.rotation, targetRotation);
         }
         else
         {
