@@ -18,7 +18,7 @@ public class ActivateAnimation2 : MonoBehaviour {
 	float timer;
 	GameplayManager gameplayManager;
 	bool activate;
-	bool activate2 = true;
+	bool timedPhase = true;
 	bool activateSprite = true;
 	string firstSpriteAnimation;
 
@@ -40,7 +40,7 @@ public class ActivateAnimation2 : MonoBehaviour {
 		// real time taken is about twice the configured seconds.
 		activate = !activate;
 		
-		if (activate && activate2) {
+		if (activate && timedPhase) {
 			timer += Time.deltaTime;
 			// activateSprite makes the start happen only once.
 			if (activateSprite && timer > secondsToStart) {
@@ -50,8 +50,8 @@ public class ActivateAnimation2 : MonoBehaviour {
 			
 			if (timer > secondsToFinish) {
 				spriteAnimation.enabled = false;
-				// Clearing activate2 ends the timed phase for good.
-				activate2 = !activate2;
+				// Clearing timedPhase ends it for good.
+				timedPhase = !timedPhase;
 
 				if (activateCompleteMissionToFinish) {
 					gameplayManager.MissionAccomplished ();
@@ -60,7 +60,7 @@ public class ActivateAnimation2 : MonoBehaviour {
 					}
 				}
 			}
-		} else if (!activate2) {
+		} else if (!timedPhase) {
 			if (disableGameobjectFinish) {
 				if (maxMissionForDisable == gameplayManager.MissionsCompleted) {
 					this.gameObject.SetActive (!disableGameobjectFinish);

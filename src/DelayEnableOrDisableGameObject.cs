@@ -13,7 +13,7 @@ public class DelayEnableOrDisableGameObject : MonoBehaviour {
 
     GameplayManager gameplayManager;
     float timer;
-    bool flag = true;
+    bool switchPending = true;
 	// Use this for initialization
 	void Start () {
         gameplayManager = GameObject.FindGameObjectWithTag("GameplayManager").GetComponent<GameplayManager>();
@@ -24,7 +24,7 @@ public class DelayEnableOrDisableGameObject : MonoBehaviour {
         // The timer only advances while this mission is current; it keeps what it has counted if
         // the mission moves on.
         if (toggleIndex != gameplayManager.MissionsCompleted) return;
-        if(flag) StartTimer();
+        if(switchPending) StartTimer();
 	}
 
     void StartTimer()
@@ -35,8 +35,8 @@ public class DelayEnableOrDisableGameObject : MonoBehaviour {
         {
             ObjectActivate();
             ObjectDeactivate();
-            // Clearing the flag keeps the switch from running again.
-            flag = false;
+            // Clearing switchPending keeps the switch from running again.
+            switchPending = false;
         }
     }
 

@@ -23,7 +23,7 @@ public class ParentalSystem : MonoBehaviour {
 	public GameObject[] enableGameObjects;
 	public GameObject[] disableGameObjects;
 
-	private DialogType values;
+	private DialogType numberWord;
 	private bool activePasswordDetection = true;
 
 	void Start(){
@@ -151,35 +151,35 @@ public class ParentalSystem : MonoBehaviour {
 		if (number == 0) {
 			// These look up the enum member by name, so the DialogType names "Cero" to "Nine" must
 			// stay spelled exactly this way. Enum.Parse throws on a missing name.
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "Cero");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "Cero");
 		}
 		if (number == 1) {
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "One");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "One");
 		}
 		if (number == 2) {
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "Two");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "Two");
 		}
 		if (number == 3) {
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "Three");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "Three");
 		}
 		if (number == 4) {
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "Four");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "Four");
 		}
 		if (number == 5) {
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "Five");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "Five");
 		}
 		if (number == 6) {
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "Six");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "Six");
 		}
 		if (number == 7) {
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "Seven");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "Seven");
 		}
 		if (number == 8) {
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "Eight");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "Eight");
 		}
 		if (number == 9) {
-			values = (DialogType) System.Enum.Parse (typeof(DialogType), "Nine");
+			numberWord = (DialogType) System.Enum.Parse (typeof(DialogType), "Nine");
 		}
-		return LanguageDictionary.GlobalDialogs[LanguageDictionary.language][values];
+		return LanguageDictionary.GlobalDialogs[LanguageDictionary.language][numberWord];
 	}
 }

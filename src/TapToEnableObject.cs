@@ -15,10 +15,10 @@ public class TapToEnableObject : MonoBehaviour {
     public bool activateMissionAccomplished;
 
     /// <summary>
-    /// activate tracks the current toggle state; activate2 guards the one-time mission report.
+    /// activate tracks the current toggle state; missionPending guards the one-time mission report.
     /// </summary>
     bool activate = false;
-    bool activate2 = true;
+    bool missionPending = true;
     bool disabledAllObjects;
     bool enabledAllObjects;
 
@@ -94,7 +94,7 @@ public class TapToEnableObject : MonoBehaviour {
         // These flags are set on any call, including hiding, so both lists must have been touched
         // once before the report.
         enabledAllObjects = true;
-        MissionAccomplised();
+        MissionAccomplished();
     }
 
     void DisableArrayObjects(bool activateObjects)
@@ -105,7 +105,7 @@ public class TapToEnableObject : MonoBehaviour {
         }
 
         disabledAllObjects = true;
-        MissionAccomplised();
+        MissionAccomplished();
     }
 
     void DisableThisObject()
@@ -116,12 +116,12 @@ public class TapToEnableObject : MonoBehaviour {
         }
     }
 
-    void MissionAccomplised()
+    void MissionAccomplished()
     {
-        // activate2 makes the mission be reported only once per instance.
-        if (activate2 && activateMissionAccomplished && disabledAllObjects && enabledAllObjects)
+        // missionPending makes the mission be reported only once per instance.
+        if (missionPending && activateMissionAccomplished && disabledAllObjects && enabledAllObjects)
         {
-            activate2 = !activate2;
+            missionPending = !missionPending;
             gameplayManager.MissionAccomplished();
         }
     }
