@@ -10,7 +10,7 @@ public class ChangeObjectSprite : MonoBehaviour {
     public UISprite spriteImage;
     public string spriteName;
 
-    ObjectType toggle;
+    ObjectType objectType;
     GameplayManager gameplayManager;
 
     bool activate = true;
@@ -18,13 +18,13 @@ public class ChangeObjectSprite : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         gameplayManager = FindObjectOfType(typeof(GameplayManager)) as GameplayManager;
-        toggle = GetComponent<ObjectType>();
+        objectType = GetComponent<ObjectType>();
 	}
 	
 	// Update is called once per frame
 	void LateUpdate () {
         // The flag stops the swap after the first time the mission count passes toggleIndex.
-        if ((activate) && (toggle.toggleIndex < gameplayManager.MissionsCompleted))
+        if ((activate) && (objectType.toggleIndex < gameplayManager.MissionsCompleted))
         {
             activate = !activate;
             ChangeSprite(spriteName);
@@ -35,7 +35,7 @@ public class ChangeObjectSprite : MonoBehaviour {
     {
             // Dragging swaps the sprite only during this object's own mission and only if
             // changeInDrag is set.
-            if ((changeInDrag) && (toggle.toggleIndex == gameplayManager.MissionsCompleted))
+            if ((changeInDrag) && (objectType.toggleIndex == gameplayManager.MissionsCompleted))
             {
                 ChangeSprite(spriteName);
             }
